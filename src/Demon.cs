@@ -41,10 +41,8 @@ namespace Heretic_Mansion
 		
 		protected void connect(){
 			
-			using(db= new SQLiteConnection()){
-				db.ConnectionString = SQLite.conStr;
-				
-			}
+			db= new SQLiteConnection();
+			db.ConnectionString = SQLite.conStr;
 			
 		}
 		public void setDemonInfo(int ID) {
@@ -78,6 +76,7 @@ namespace Heretic_Mansion
 				}
 		
 			}
+			db.Close();
 			
 			calculateSummonCost();
 			
@@ -464,13 +463,6 @@ namespace Heretic_Mansion
 			}
 			
 			return Convert.ToInt32(result.Rows[0]["base_evo_lvl"]);
-		}
-		
-		
-		~Demon()	{
-			
-			this.db.Close();
-			
 		}
 	}
 }

@@ -968,7 +968,6 @@ namespace Heretic_Mansion {
 			this.spellsBox.FormattingEnabled = true;
 			this.spellsBox.Location = new System.Drawing.Point(372, 466);
 			this.spellsBox.Name = "spellsBox";
-			this.spellsBox.SelectionMode = System.Windows.Forms.SelectionMode.None;
 			this.spellsBox.Size = new System.Drawing.Size(110, 108);
 			this.spellsBox.TabIndex = 39;
 			// 

@@ -55,10 +55,8 @@ namespace Heretic_Mansion
 
         private void connect()
         {
-            using (db = new SQLiteConnection())
-            {
-                db.ConnectionString = SQLite.conStr;
-            }
+            db = new SQLiteConnection();
+            db.ConnectionString = SQLite.conStr;
         }
 
         /// <summary>
