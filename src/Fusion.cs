@@ -57,9 +57,10 @@ namespace Heretic_Mansion
             }
 
             phaseComboBox.BeginUpdate();
-            phaseComboBox.DataSource    = phaseTable;
+            // The members come first: under Mono, binding the table already selects a row.
             phaseComboBox.DisplayMember = "name";
             phaseComboBox.ValueMember   = "phase";
+            phaseComboBox.DataSource    = phaseTable;
             phaseComboBox.EndUpdate();
 
             phaseComboBox.SelectedIndex = 0;

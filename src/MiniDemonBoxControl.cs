@@ -93,9 +93,10 @@ namespace Heretic_Mansion
                         dt.Rows.Add(newRow);
                     }
                     FamilyBox.BeginUpdate();
-                    FamilyBox.DataSource = dt;
+                    // The members come first: under Mono, binding the table already selects a row.
                     FamilyBox.ValueMember = "ID";
                     FamilyBox.DisplayMember = "name";
+                    FamilyBox.DataSource = dt;
                     FamilyBox.EndUpdate();
                 }
                 // Clearing the selection fires FamilyBoxSelectedIndexChanged. Its null

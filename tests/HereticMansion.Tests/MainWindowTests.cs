@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Heretic_Mansion;
 using Xunit;
@@ -85,18 +84,10 @@ namespace HereticMansion.Tests
 		[Fact]
 		public void ExitClosesTheMainWindow()
 		{
-			// Application.Exit leaves its quit message on the thread that calls it, so it runs on a thread of its own.
-			MainForm form = null;
-			Thread thread = new Thread(() => {
-				form = new MainForm();
-				form.Show();
-				Ui.Get<ToolStripMenuItem>(form, "exitToolStripMenuItem").PerformClick();
-				Application.DoEvents();
-			});
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			thread.Join();
-			Assert.False(form.Visible);
+			MainForm form = new MainForm();
+			form.Show();
+			Ui.Get<ToolStripMenuItem>(form, "exitToolStripMenuItem").PerformClick();
+			Assert.True(form.IsDisposed);
 		}
 
 		[Fact]
