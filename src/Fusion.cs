@@ -135,7 +135,7 @@ namespace Heretic_Mansion
             else return Convert.ToInt32(fiendTable.Rows[0]["fiend_id"]);
         }
         
-        public int getFusionDemonResult(int family, int baseLevel)
+        public static int getFusionDemonResult(int family, int baseLevel)
         {
         	if (family == 0) return 0;
         	

@@ -32,11 +32,14 @@ namespace Heretic_Mansion
 			connection.Open();
 		}
 
-		public DataTable Fetch(string query)
+		public DataTable Fetch(string query, params SQLiteParameter[] parameters)
 		{
 			DataTable table = new DataTable();
 			using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(query, connection))
+			{
+				adapter.SelectCommand.Parameters.AddRange(parameters);
 				adapter.Fill(table);
+			}
 			return table;
 		}
 

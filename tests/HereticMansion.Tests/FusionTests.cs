@@ -14,7 +14,7 @@ namespace HereticMansion.Tests
 		const string NotPossible = "Fusion not possible!";
 
 		/// <summary>What the Result box shows after Fuse, and the message boxes on the way.</summary>
-		class Result
+		internal class Result
 		{
 			public string Name, Family, Level, Hp, Mp, Cost, Resistances, Notes;
 			public int[] Stats;
@@ -51,7 +51,7 @@ namespace HereticMansion.Tests
 		/// then presses Fuse. Fuse summons a holy entity and exits once in a thousand times: that
 		/// try is made again in a new window.
 		/// </summary>
-		static Result Fuse(int demon1, int demon2, int phase = 0, bool deathStone = false, bool cursed = false, int sacrificed = 0)
+		internal static Result Fuse(int demon1, int demon2, int phase = 0, bool deathStone = false, bool cursed = false, int sacrificed = 0)
 		{
 			while (true) {
 				using (Fusion form = new Fusion()) {
@@ -60,6 +60,7 @@ namespace HereticMansion.Tests
 					List<string> messages = Ui.Modal(() => Ui.Click(form, "fuseButton"));
 					if (!messages.Any(m => m.Contains("holy entity")))
 						return Read(form, messages);
+					Ui.TakeQuitMessage();
 				}
 			}
 		}
@@ -78,15 +79,17 @@ namespace HereticMansion.Tests
 		public void FusesTwoDemonsInTheWindowThatTheMainWindowOpens()
 		{
 			Result result = null;
-			using (MainForm main = new MainForm()) {
-				main.Show();
-				while (result == null || result.Messages.Any(m => m.Contains("holy entity")))
+			do {
+				if (result != null) Ui.TakeQuitMessage();
+				using (MainForm main = new MainForm()) {
+					main.Show();
 					Ui.Modal(() => Ui.Get<ToolStripMenuItem>(main, "fusionsToolStripMenuItem").PerformClick(), dialog => {
 						Fusion form = (Fusion)dialog;
 						Enter(form, 1, 5, 0, false, false, 0);
 						result = Read(form, Ui.Modal(() => Ui.Click(form, "fuseButton")));
 					});
-			}
+				}
+			} while (result.Messages.Any(m => m.Contains("holy entity")));
 			// Deity Horus [15] and Megami Uzume [12]: a Yoma of base level 27 / 2 + 1 = 14
 			Assert.Empty(result.Messages);
 			Assert.Equal("Koppa", result.Name);

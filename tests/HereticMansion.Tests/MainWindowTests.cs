@@ -88,6 +88,7 @@ namespace HereticMansion.Tests
 			form.Show();
 			Ui.Get<ToolStripMenuItem>(form, "exitToolStripMenuItem").PerformClick();
 			Assert.True(form.IsDisposed);
+			Ui.TakeQuitMessage();
 		}
 
 		[Fact]

@@ -29,6 +29,15 @@ namespace HereticMansion.Tests
 		}
 
 		/// <summary>
+		/// Mono's Application.Exit leaves a quit message that ends the next modal loop: a dialog takes it.
+		/// </summary>
+		public static void TakeQuitMessage()
+		{
+			using (Form dialog = new Form())
+				Modal(() => dialog.ShowDialog());
+		}
+
+		/// <summary>
 		/// Runs the action. Each modal window it opens is closed: a message box's text is returned,
 		/// and any other window is first handed to onDialog.
 		/// </summary>
@@ -44,7 +53,7 @@ namespace HereticMansion.Tests
 						messages.Add(Get<string>(form, "msgbox_text"));
 					else if (onDialog != null)
 						try { onDialog(form); } catch (Exception e) { failure = e; }
-					form.Close();
+					if (!form.IsDisposed) form.Close();
 					timer.Start();
 				}
 			};
