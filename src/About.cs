@@ -32,7 +32,8 @@ namespace Heretic_Mansion
 			//
 			InitializeComponent();
 			
-			
+			// Mono sets a rich text box's text anew when its handle is made, so it is made before the names are set bold.
+			IntPtr creditsHandle = this.CreditsrichTextBox.Handle;
 			setBold("Alex Morgan:");
 			setBold("Jordan Blake:");
 			setBold("Sam Rivers:");
@@ -57,7 +58,7 @@ namespace Heretic_Mansion
 			}
 			
 			CreditsrichTextBox.Select(start, text.Length);
-			CreditsrichTextBox.SelectionFont = new Font(FontFamily.Families[0], 8, FontStyle.Bold);
+			CreditsrichTextBox.SelectionFont = new Font(CreditsrichTextBox.Font.FontFamily, 8, FontStyle.Bold);
 			
 			CreditsrichTextBox.Select(0,0);
 			CreditsrichTextBox.DeselectAll();

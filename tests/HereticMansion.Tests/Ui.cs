@@ -45,9 +45,10 @@ namespace HereticMansion.Tests
 		{
 			List<string> messages = new List<string>();
 			Exception failure = null;
+			List<Form> before = Application.OpenForms.Cast<Form>().ToList();
 			Timer timer = new Timer { Interval = 50 };
 			timer.Tick += delegate {
-				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList()) {
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).Except(before).ToList()) {
 					timer.Stop();
 					if (form.GetType().Name == "MessageBoxForm")
 						messages.Add(Get<string>(form, "msgbox_text"));
