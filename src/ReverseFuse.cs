@@ -91,6 +91,8 @@ namespace Heretic_Mansion
 			                           new SQLiteParameter("@family", family));
 			// the Fusion window gives these pairs' special demon instead
 			DataTable specialPairs = db.Fetch("SELECT demon1_id, demon2_id FROM Fusion_special WHERE sacrificed_id = 0");
+			// many pairs share a base level: the demon it gives is looked up once
+			Dictionary<int, int> results = new Dictionary<int, int>();
 
 			foreach (DataRow rule in rules.Rows)
 			{
@@ -109,7 +111,10 @@ namespace Heretic_Mansion
 						                                                  Convert.ToInt32(pair["demon2_id"]) == Math.Max(ID_1, ID_2))) continue;
 
 						int baseLevel = Fusion.getBaseLevelForResult(Convert.ToInt32(demon_1["level"]), Convert.ToInt32(demon_2["level"]));
-						if (Fusion.getFusionDemonResult(family, baseLevel) == demonID)
+						int result;
+						if (!results.TryGetValue(baseLevel, out result))
+							results[baseLevel] = result = Fusion.getFusionDemonResult(family, baseLevel);
+						if (result == demonID)
 							pairs.Add(describe(familyName_1, demon_1) + " + " + describe(familyName_2, demon_2));
 					}
 				}
