@@ -9,8 +9,9 @@ namespace Heretic_Mansion
 {
 	/// <summary>
 	/// Lists every way to make the chosen demon: the pairs that the Fusion window turns into it
-	/// by the normal rule (no Death Stone, no sacrifice, not Cursed, phase NONE), and the special
-	/// fusions that give it.
+	/// by the normal rule (no Death Stone, no sacrifice, not Cursed, phase NONE), the special
+	/// fusions that give it, the family whose two demons give it as an Element, and the Elements
+	/// that rank a demon of its family up or down into it. A Mitama's power-up makes nothing new.
 	/// </summary>
 	public partial class ReverseFuse : Form
 	{
@@ -73,6 +74,8 @@ namespace Heretic_Mansion
 				}
 			}
 
+			recipes.AddRange(getElementFusions(demonID));
+
 			if (recipes.Count == 0) MessageBox.Show(whyNot(demonID), "Minister");
 			return recipes;
 		}
@@ -124,11 +127,49 @@ namespace Heretic_Mansion
 		}
 
 		/// <summary>
+		/// The ways that the Fusion window makes the demon with an Element: two demons of a family
+		/// that give the family's Element (Fusion_self), and an Element that ranks a demon of the
+		/// demon's family up or down into it (rankUpFusion, not Cursed).
+		/// </summary>
+		private static List<string> getElementFusions(int demonID)
+		{
+			List<string> ways = new List<string>();
+			DataRow chosen = Demon.getDemonBasicInfo(demonID).Rows[0];
+			int family = Convert.ToInt32(chosen["family_id"]), highestRank = Convert.ToInt32(chosen["highest_rank"]);
+
+			SQLite db = new SQLite();
+			db.Connect();
+			DataTable selfFusions = db.Fetch("SELECT family_id FROM Fusion_self WHERE element_id = @demon", new SQLiteParameter("@demon", demonID));
+			foreach (DataRow self in selfFusions.Rows)
+				ways.Add("any two " + Demon.getFamilyName(Convert.ToInt32(self["family_id"]), true) + " demons");
+
+			DataTable rankups = db.Fetch("SELECT element_id, direction FROM Fusion_rankup WHERE family_id = @family AND direction <> 0",
+			                             new SQLiteParameter("@family", family));
+			DataTable demons = getFamilyDemons(db, family);
+			foreach (DataRow rankup in rankups.Rows)
+			{
+				string element = describe(Convert.ToInt32(rankup["element_id"]));
+				foreach (DataRow demon in demons.Rows)
+				{
+					int rankedUpTo = Convert.ToInt32(demon["rank"]) + Convert.ToInt32(rankup["direction"]);
+					if (rankedUpTo < 1 || rankedUpTo > highestRank) continue;
+
+					DataTable rankedUp = db.Fetch("SELECT ID FROM Demons WHERE family = @family AND rank >= @rank AND fusable = 1 ORDER BY rank ASC LIMIT 1",
+					                              new SQLiteParameter("@family", family), new SQLiteParameter("@rank", rankedUpTo));
+					if (rankedUp.Rows.Count != 0 && Convert.ToInt32(rankedUp.Rows[0]["ID"]) == demonID)
+						ways.Add(element + " + " + describe(chosen["family"].ToString(), demon));
+				}
+			}
+			db.Close();
+			return ways;
+		}
+
+		/// <summary>
 		/// The demons of a family that the Fusion window offers.
 		/// </summary>
 		private static DataTable getFamilyDemons(SQLite db, int family)
 		{
-			return db.Fetch("SELECT ID, name, level FROM demons WHERE family = @family AND fusable NOT IN (-2, -3) ORDER BY rank",
+			return db.Fetch("SELECT ID, name, level, rank FROM demons WHERE family = @family AND fusable NOT IN (-2, -3) ORDER BY rank",
 			                new SQLiteParameter("@family", family));
 		}
 

@@ -48,8 +48,11 @@ namespace HereticMansion.Tests
 			}
 			Assert.Equal(3, chosen);
 			// Megami and Fairy give a Deity; Sarasvati and Titania would, but they make Amaterasu
-			Assert.Equal(4, recipes.Count);
+			Assert.Equal(7, recipes.Count);
 			Assert.Contains("Megami Lakshmi [45] + Fairy Kelpie [20]", recipes);
+			// Erthys ranks up, Aeros and Flaemis rank down, within ranks 1 to 4
+			Assert.Equal(new[] { "Element Erthys [7] + Deity Mitra [28]", "Element Aeros [11] + Deity Odin [60]", "Element Flaemis [20] + Deity Odin [60]" },
+			             recipes.Where(recipe => recipe.StartsWith("Element ")));
 			foreach (string recipe in recipes)
 				Assert.Equal("Osiris", FuseBack(recipe));
 		}
@@ -77,6 +80,15 @@ namespace HereticMansion.Tests
 		}
 
 		[Fact]
+		public void ListsTheFamilyWhoseTwoDemonsGiveAnElement()
+		{
+			List<string> recipes = null;
+			Assert.Empty(Ui.Modal(() => Assert.True(ReverseFuse.isReversable(16)), dialog => recipes = Recipes((ReverseFuse)dialog)));
+			Assert.Equal(new[] { "any two Deity demons" }, recipes);
+			Assert.Equal("Erthys", FusionTests.Fuse(1, 4).Name);
+		}
+
+		[Fact]
 		public void ADemonThatNoFusionGivesIsRefusedWithTheReason()
 		{
 			bool reversable = true;
@@ -84,7 +96,7 @@ namespace HereticMansion.Tests
 			Assert.False(reversable);
 			Assert.StartsWith("Kurama can not be made by fusion: it evolves from Yoma Koppa [14] at level 32.", Assert.Single(messages));
 
-			Assert.StartsWith("Pixie can not be made by fusion.", Assert.Single(Ui.Modal(() => ReverseFuse.isReversable(8))));
+			Assert.StartsWith("Flaemis can not be made by fusion.", Assert.Single(Ui.Modal(() => ReverseFuse.isReversable(19))));
 			Assert.Equal(new[] { "Please select a demon." }, Ui.Modal(() => ReverseFuse.isReversable(0)));
 		}
 	}
