@@ -145,20 +145,18 @@ namespace Heretic_Mansion
 
 			DataTable rankups = db.Fetch("SELECT element_id, direction FROM Fusion_rankup WHERE family_id = @family AND direction <> 0",
 			                             new SQLiteParameter("@family", family));
+			// the ranks, from 1 to the family's highest, that rankUpFusion's query turns into the demon
+			List<int> ranks = Enumerable.Range(1, highestRank).Where(rank =>
+				db.Fetch("SELECT ID FROM Demons WHERE family = @family AND rank >= @rank AND fusable = 1 ORDER BY rank ASC LIMIT 1",
+				         new SQLiteParameter("@family", family), new SQLiteParameter("@rank", rank))
+				  .Rows.Cast<DataRow>().Any(rankedUp => Convert.ToInt32(rankedUp["ID"]) == demonID)).ToList();
 			DataTable demons = getFamilyDemons(db, family);
 			foreach (DataRow rankup in rankups.Rows)
 			{
 				string element = describe(Convert.ToInt32(rankup["element_id"]));
 				foreach (DataRow demon in demons.Rows)
-				{
-					int rankedUpTo = Convert.ToInt32(demon["rank"]) + Convert.ToInt32(rankup["direction"]);
-					if (rankedUpTo < 1 || rankedUpTo > highestRank) continue;
-
-					DataTable rankedUp = db.Fetch("SELECT ID FROM Demons WHERE family = @family AND rank >= @rank AND fusable = 1 ORDER BY rank ASC LIMIT 1",
-					                              new SQLiteParameter("@family", family), new SQLiteParameter("@rank", rankedUpTo));
-					if (rankedUp.Rows.Count != 0 && Convert.ToInt32(rankedUp.Rows[0]["ID"]) == demonID)
+					if (ranks.Contains(Convert.ToInt32(demon["rank"]) + Convert.ToInt32(rankup["direction"])))
 						ways.Add(element + " + " + describe(chosen["family"].ToString(), demon));
-				}
 			}
 			db.Close();
 			return ways;
