@@ -300,7 +300,7 @@ namespace Heretic_Mansion
 				
 				db.Open();
 				
-				using (SQLiteDataReader datareader = command.ExecuteReader()) {
+				using (SQLiteDataReader datareader = command.ExecuteReader(CommandBehavior.CloseConnection)) {
 				
 						datareader.Read();
 					

@@ -67,9 +67,13 @@ namespace Heretic_Mansion
                 {
                     return -1;
                 }
-                else
+                else if (this.directionImageUp.Visible == true)
                 {
                     return 1;
+                }
+                else
+                {
+                    return 0;
                 }
             }
             set

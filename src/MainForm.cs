@@ -306,7 +306,7 @@ namespace Heretic_Mansion {
         
         void DemonBoxSelectedIndexChanged(object sender, EventArgs e) {
             // check that the selected value is a valid integer
-            if(this.DemonBox.SelectedValue.GetType().ToString() != "System.Data.DataRowView") {
+            if(this.DemonBox.SelectedValue != null && this.DemonBox.SelectedValue.GetType().ToString() != "System.Data.DataRowView") {
 				int demonID = Convert.ToInt32(this.DemonBox.SelectedValue);
 				this.fetchDemonDetails(demonID);
 			}
@@ -323,7 +323,7 @@ namespace Heretic_Mansion {
         
         void ListAllDemonsCheckBoxCheckedChanged(object sender, EventArgs e) {
             try {
-                if(this.DemonBox.SelectedValue.GetType().ToString() != "System.Data.DataRowView") {
+                if(this.DemonBox.SelectedValue != null && this.DemonBox.SelectedValue.GetType().ToString() != "System.Data.DataRowView") {
                     if(this.listAllDemonsCheckBox.Checked) {
 						int demonID = Convert.ToInt32(this.DemonBox.SelectedValue);
 						this.sortByComboBox.Visible = true;

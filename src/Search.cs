@@ -201,7 +201,7 @@ namespace Heretic_Mansion
 		/// </summary>
 		void SearchBtnClick(object sender, EventArgs e)
 		{
-			string output = "";
+			string output = "", selection;
 			
 			// If spell selection
 			if (spellsCheckBox.Checked) {
@@ -210,35 +210,41 @@ namespace Heretic_Mansion
 			
 			// If repel selection
 			if (repelCheckBox.Checked) {
-				// INTERSECT is inserted only when an earlier category already produced text, so
-				// the categories combine as a logical AND in the fixed order spells, repel, null,
-				// weak, resist, drain.
-				if (output.Length != 0) output += "INTERSECT\n";
-				output += getDemonsWithSelectedAttributes(repelsList, "Repel");
+				// INTERSECT is inserted only when an earlier category already produced text and this
+				// one has a selection, so the categories combine as a logical AND in the fixed order
+				// spells, repel, null, weak, resist, drain, and a ticked list with nothing chosen
+				// adds no condition.
+				selection = getDemonsWithSelectedAttributes(repelsList, "Repel");
+				if (output.Length != 0 && selection.Length != 0) output += "INTERSECT\n";
+				output += selection;
 			}
 			
 			// If null selection
 			if (nullCheckBox.Checked) {
-				if (output.Length != 0) output += "INTERSECT\n";
-				output += getDemonsWithSelectedAttributes(nullList, "Null");
+				selection = getDemonsWithSelectedAttributes(nullList, "Null");
+				if (output.Length != 0 && selection.Length != 0) output += "INTERSECT\n";
+				output += selection;
 			}
 			
 			// If weak selection
 			if (weakCheckBox.Checked) {
-				if (output.Length != 0) output += "INTERSECT\n";
-				output += getDemonsWithSelectedAttributes(weakList, "Weak");
+				selection = getDemonsWithSelectedAttributes(weakList, "Weak");
+				if (output.Length != 0 && selection.Length != 0) output += "INTERSECT\n";
+				output += selection;
 			}
 			
 			// If resist selection
 			if (resistCheckBox.Checked) {
-				if (output.Length != 0) output += "INTERSECT\n";
-				output += getDemonsWithSelectedAttributes(resistList, "Resist");
+				selection = getDemonsWithSelectedAttributes(resistList, "Resist");
+				if (output.Length != 0 && selection.Length != 0) output += "INTERSECT\n";
+				output += selection;
 			}
 			
 			// If drain selection
 			if (drainCheckBox.Checked) {
-				if (output.Length != 0) output += "INTERSECT\n";
-				output += getDemonsWithSelectedAttributes(drainList, "Drain");
+				selection = getDemonsWithSelectedAttributes(drainList, "Drain");
+				if (output.Length != 0 && selection.Length != 0) output += "INTERSECT\n";
+				output += selection;
 			}
 			
 			// Generate results

@@ -21,6 +21,7 @@ namespace HereticMansion.Tests
 			public bool[] Boosted;
 			public string[] Spells;
 			public bool Up, Down;
+			public int Direction;
 			public List<string> Messages;
 		}
 
@@ -42,6 +43,7 @@ namespace HereticMansion.Tests
 				Spells = Ui.Get<ListBox>(box, "spellsBox").Items.Cast<object>().Select(i => ((DataRowView)i)["name"].ToString()).ToArray(),
 				Up = Ui.Get<PictureBox>(box, "directionImageUp").Visible,
 				Down = Ui.Get<PictureBox>(box, "directionImageDown").Visible,
+				Direction = box.Direction,
 				Messages = messages
 			};
 		}
@@ -102,6 +104,7 @@ namespace HereticMansion.Tests
 			Assert.Equal("Resist: Force   ", result.Resistances);
 			Assert.Equal("8,800", result.Cost);
 			Assert.Equal("Evolves into Kurama at level 32.", result.Notes);
+			Assert.Equal(0, result.Direction);
 		}
 
 		[Fact]
@@ -129,6 +132,7 @@ namespace HereticMansion.Tests
 			Assert.Equal("High Pixie", up.Name);
 			Assert.True(up.Up);
 			Assert.False(up.Down);
+			Assert.Equal(1, up.Direction);
 			Assert.StartsWith("Rank Up fusion occured.", up.Notes);
 
 			Result cursed = Fuse(16, 9, cursed: true);

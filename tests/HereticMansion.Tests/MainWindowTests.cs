@@ -32,8 +32,13 @@ namespace HereticMansion.Tests
 
 				ComboBox families = Ui.Get<ComboBox>(form, "FamilyBox");
 				ComboBox demons = Ui.Get<ComboBox>(form, "DemonBox");
+				CheckBox listAll = Ui.Get<CheckBox>(form, "listAllDemonsCheckBox");
 				families.SelectedValue = 4;
 				Assert.Equal(new[] { "Isora", "Koppa", "Dis", "Kurama" }, Names(demons));
+				// With no demon chosen, neither the demon box nor List All Demons fails
+				demons.SelectedIndex = -1;
+				listAll.Checked = true;
+				listAll.Checked = false;
 				demons.SelectedValue = 13;
 
 				Assert.Equal("14", Ui.Get<TextBox>(form, "level").Text);
@@ -59,7 +64,6 @@ namespace HereticMansion.Tests
 				fullCompendium.Checked = false;
 				Assert.Equal("8,800", cost.Text);
 
-				CheckBox listAll = Ui.Get<CheckBox>(form, "listAllDemonsCheckBox");
 				ComboBox sortBy = Ui.Get<ComboBox>(form, "sortByComboBox");
 				listAll.Checked = true;
 				Assert.Equal(26, demons.Items.Count);
@@ -120,6 +124,11 @@ namespace HereticMansion.Tests
 			Assert.Equal("Yoma", koppa.Family);
 			Assert.Equal(new Size(468, 312), koppa.Screenshot.Size);
 			Assert.Equal(new Size(8, 8), new Demon(8).Screenshot.Size);
+			// Kurama is evolved from Koppa; the second question finds the connection closed again
+			Demon kurama = new Demon(15);
+			Assert.True(kurama.isFusable());
+			Assert.True(kurama.isFusable());
+			Assert.False(koppa.isFusable());
 		}
 
 		[Fact]

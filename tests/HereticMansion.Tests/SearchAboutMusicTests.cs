@@ -37,6 +37,9 @@ namespace HereticMansion.Tests
 					Ui.Click(search, "searchBtn");
 					spells = Results(search);
 
+					// Repels and Drains are ticked with nothing chosen in them: they add no condition
+					Ui.Get<CheckBox>(search, "repelCheckBox").Checked = true;
+					Ui.Get<CheckBox>(search, "drainCheckBox").Checked = true;
 					Ui.Get<CheckBox>(search, "weakCheckBox").Checked = true;
 					Choose(search, "weakList", "Ice");
 					Ui.Click(search, "searchBtn");
