@@ -87,7 +87,7 @@ namespace Heretic_Mansion
 			
 			if(!(sc == "System.DBNull" )){
 				MemoryStream ms = new MemoryStream((Byte[])screenshot);
-				this.screenshot = new Bitmap(ms); 
+				using(Bitmap fromStream = new Bitmap(ms)) this.screenshot = new Bitmap(fromStream); 
 				ms.Close();
 			}else{
 				ComponentResourceManager resources = new ComponentResourceManager(typeof(MainForm));

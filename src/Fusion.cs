@@ -150,7 +150,7 @@ namespace Heretic_Mansion
                     cmd.CommandText =   "SELECT ID FROM demons WHERE family = @family" + 
                                         " AND fusable = 1 AND (level >= @baseLevel" +
                                         " OR level = (SELECT MAX(level) FROM demons WHERE family = @family" +
-                                        " AND fusable = 1)) LIMIT 1";
+                                        " AND fusable = 1)) ORDER BY level LIMIT 1";
                     cmd.Parameters.AddWithValue("@family", family);
                     cmd.Parameters.AddWithValue("@baseLevel", baseLevel);
                     

@@ -1,6 +1,5 @@
 -- The compendium database: every table and column the program reads, with a small sample of data.
 -- The build turns this file into HereticMansion.db next to the exe (sqlite3 HereticMansion.db < HereticMansion.sql).
--- Within a family, demon IDs ascend with level: the fusion rule takes the first matching row.
 -- fusable: 1 a normal fusion result; 0 made only by special fusion, evolution or a Death Stone; -3 hidden.
 
 CREATE TABLE families (ID INT PRIMARY KEY, name TEXT NOT NULL, highest_rank INT NOT NULL, fusion_type TEXT NOT NULL);

@@ -147,7 +147,7 @@ namespace Heretic_Mansion {
 
 			int summonCost = demon.Cost;
 			if(this.fullCompendium.Checked) summonCost = (int)Math.Truncate((double)(summonCost/2));
-			this.costLabel.Text = summonCost.ToString("#,#");
+			this.costLabel.Text = summonCost.ToString("#,0");
 			
 			// validate against Family combo-box
 			if(this.listAllDemonsCheckBox.Checked && Convert.ToInt32(this.FamilyBox.SelectedValue) != demon.FamilyID) this.FamilyBox.SelectedValue = demon.FamilyID;
@@ -273,7 +273,7 @@ namespace Heretic_Mansion {
 				conn.Open();
 				
 				using(SQLiteCommand comm = new SQLiteCommand()) {
-					comm.CommandText = "SELECT COUNT(*) AS numDemons FROM demons WHERE fusable NOT IN (-3, -2) UNION SELECT COUNT(*) AS numFamilies FROM families;";
+					comm.CommandText = "SELECT COUNT(*) AS numDemons FROM demons WHERE fusable NOT IN (-3, -2) UNION ALL SELECT COUNT(*) AS numFamilies FROM families;";
 					comm.Connection = conn;
 					
 					using(SQLiteDataReader reader = comm.ExecuteReader()) {
@@ -281,8 +281,8 @@ namespace Heretic_Mansion {
 						
 						int i = 0;
 						while(reader.Read()) results[i++] = reader.GetInt32(0);
-						this.numDemons.Text = "Number of Demons: " + results[1];
-     					this.numFamilies.Text = "Number of Families: " + results[0];
+						this.numDemons.Text = "Number of Demons: " + results[0];
+     					this.numFamilies.Text = "Number of Families: " + results[1];
 					}
 					
 					conn.Close();
@@ -315,9 +315,9 @@ namespace Heretic_Mansion {
 		void FullCompendiumCheckedChanged(object sender, EventArgs e){
 			int summonCost = Convert.ToInt32(costLabel.Text.Replace(",", ""));
 			if(this.fullCompendium.Checked) {
-				costLabel.Text = Math.Truncate(((double)summonCost/2)).ToString("#,#");
+				costLabel.Text = Math.Truncate(((double)summonCost/2)).ToString("#,0");
 			} else {
-				costLabel.Text = Math.Truncate(((double)summonCost*2)).ToString("#,#");
+				costLabel.Text = Math.Truncate(((double)summonCost*2)).ToString("#,0");
 			}
         }
         
