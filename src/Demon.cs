@@ -251,25 +251,25 @@ namespace Heretic_Mansion
 			
 					resistTable.Columns.Add(new DataColumn("type", System.Type.GetType("System.String")));
 					resistTable.Columns.Add(new DataColumn("element", System.Type.GetType("System.String")));
-					DataRow newCustomersRow;
+					DataRow resistRow;
 					using (SQLiteDataReader datareader = command.ExecuteReader()){
 										
 					 while (datareader.Read()) { 
 					
 						if(lastType != datareader.GetString(0)){
 						 
-							newCustomersRow = resistTable.NewRow();
-							newCustomersRow["type"] =  datareader.GetString(0);
-							newCustomersRow["element"] = datareader.GetString(1);
+							resistRow = resistTable.NewRow();
+							resistRow["type"] =  datareader.GetString(0);
+							resistRow["element"] = datareader.GetString(1);
 		
-							resistTable.Rows.Add(newCustomersRow);
+							resistTable.Rows.Add(resistRow);
 							index = resistTable.Rows.Count-1;
 							lastType = datareader.GetString(0);
 						 
 						}else{
 							
-							newCustomersRow = resistTable.Rows[index];
-							newCustomersRow["element"] = (string)newCustomersRow["element"] + "/" + datareader.GetString(1);
+							resistRow = resistTable.Rows[index];
+							resistRow["element"] = (string)resistRow["element"] + "/" + datareader.GetString(1);
 						}
 						
 					 }
@@ -318,9 +318,9 @@ namespace Heretic_Mansion
 		
 		string query = "SELECT evo_demon_id FROM Fusion_evolve WHERE demon_id = "+this.ID;
 		
-		DataTable family = db.Fetch(query);
+		DataTable evolutions = db.Fetch(query);
 		
-		return Convert.ToBoolean(family.Rows.Count);
+		return Convert.ToBoolean(evolutions.Rows.Count);
 			
 		}
 		
