@@ -401,11 +401,11 @@ namespace Heretic_Mansion
             
             int DemonID_sacrificed = miniDemonBox_sacrificed.Enabled ? miniDemonBox_sacrificed.getSelectedDemonID() : 0;
             
-            int FMCfamily_1 = miniDemonBox_1.getSelectedFamilyID();
+            int FamilyID_1 = miniDemonBox_1.getSelectedFamilyID();
             
-            int FMCfamily_2 = miniDemonBox_2.getSelectedFamilyID();
+            int FamilyID_2 = miniDemonBox_2.getSelectedFamilyID();
             
-            int FMCfamilySacrificed = miniDemonBox_sacrificed.Enabled ? miniDemonBox_sacrificed.getSelectedFamilyID() : 0;
+            int FamilyID_sacrificed = miniDemonBox_sacrificed.Enabled ? miniDemonBox_sacrificed.getSelectedFamilyID() : 0;
             
             int PHASE  = (int) phaseComboBox.SelectedValue;
             
@@ -423,7 +423,7 @@ namespace Heretic_Mansion
         	// Checking for rank up fusions
         	if ((type_1 != type_2) && (type_1 == "rankup" || type_2 == "rankup")) 
         	{
-        		rankUpFusion(type_1, DemonID_1, DemonID_2, FMCfamily_1, FMCfamily_2, Cursed);
+        		rankUpFusion(type_1, DemonID_1, DemonID_2, FamilyID_1, FamilyID_2, Cursed);
             	return;
         	}
 
@@ -460,8 +460,8 @@ namespace Heretic_Mansion
                     var specialFusion_2 = db.Fetch("SELECT resulted_demon FROM Fusion_special " +
                     								"WHERE demon1_id = 0" +                 // demon1_id will always be 0
                     								" AND demon2_id = "+ DemonID_2.ToString() +   // higher value in demon2_id
-                    								" AND normal_fuse_fam IN ("+ FMCfamily_1.ToString() +", "+ FMCfamily_2.ToString() +")" +
-                    								" AND sacrificed_fam_id = "+ FMCfamilySacrificed.ToString());
+                    								" AND normal_fuse_fam IN ("+ FamilyID_1.ToString() +", "+ FamilyID_2.ToString() +")" +
+                    								" AND sacrificed_fam_id = "+ FamilyID_sacrificed.ToString());
 
                     if (specialFusion_2.Rows.Count != 0) 
                     {
@@ -511,9 +511,9 @@ namespace Heretic_Mansion
             }
             
             // self-fusions, double power ups
-        	if (FMCfamily_1 == FMCfamily_2 && type_1 != "rankup" && type_1 != "powerup")
+        	if (FamilyID_1 == FamilyID_2 && type_1 != "rankup" && type_1 != "powerup")
         	{
-        		DataTable selfResult = db.Fetch("SELECT element_id FROM Fusion_self WHERE family_id = "+ FMCfamily_1);
+        		DataTable selfResult = db.Fetch("SELECT element_id FROM Fusion_self WHERE family_id = "+ FamilyID_1);
             	
         		if (selfResult.Rows.Count == 0) // eradication ritual??
             	{
@@ -535,7 +535,7 @@ namespace Heretic_Mansion
             // now finding the resultant family type
         	try
         	{
-	        	int resultantFamily = getFusionFamilyResult(FMCfamily_1, FMCfamily_2);
+	        	int resultantFamily = getFusionFamilyResult(FamilyID_1, FamilyID_2);
         	
 	        	// base result couldn't be found
 	        	if (resultantFamily == 0) 
@@ -563,7 +563,7 @@ namespace Heretic_Mansion
 	        	{
 	        		DataTable specialResult = db.Fetch("SELECT resulted_demon FROM Fusion_special " +
 		                                            "WHERE normal_fuse_demon = "    + baseResult.ToString()   +
-		                                            " AND sacrificed_fam_id = " + FMCfamilySacrificed.ToString());
+		                                            " AND sacrificed_fam_id = " + FamilyID_sacrificed.ToString());
 	                
 		            if (specialResult.Rows.Count != 0) 
 		            {
