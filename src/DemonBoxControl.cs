@@ -78,8 +78,7 @@ namespace Heretic_Mansion
             }
             set
             {
-                int direction = value;
-                switch (direction)
+                switch (value)
                 {
                     case 1:
                         this.directionImageUp.Visible = true;

@@ -372,8 +372,6 @@ namespace Heretic_Mansion
 
             int demonLevel_2 = miniDemonBox_2.getSelectedDemonLevel();
 
-            miniDemonBox_sacrificed.getSelectedDemonLevel();
-            
             if (demonLevel_1 == 0) {MessageBox.Show("Please select the first demon.", "Minister");return;}
             if (demonLevel_2 == 0) {MessageBox.Show("Please select the second demon.", "Minister");return;}
             

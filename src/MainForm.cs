@@ -192,8 +192,8 @@ namespace Heretic_Mansion {
 					using(SQLiteDataReader reader = comm.ExecuteReader()) {
 						while(reader.Read()) {
 							dr = dataSource.NewRow();
-							dr["ID"] = (int)reader.GetInt32(0);
-							dr["name"] = (string)reader.GetString(1);
+							dr["ID"] = reader.GetInt32(0);
+							dr["name"] = reader.GetString(1);
 							dataSource.Rows.Add(dr);
 						}
 						
@@ -249,9 +249,9 @@ namespace Heretic_Mansion {
                     using(SQLiteDataReader reader = comm.ExecuteReader()) {
 						while(reader.Read()) {
                             dr = dataSource.NewRow();
-                            dr["ID"] = (int)reader.GetInt32(0);
-                            dr["name"] = (string)reader.GetString(1);
-                            dr["fusable"] = (int)reader.GetInt32(2);
+                            dr["ID"] = reader.GetInt32(0);
+                            dr["name"] = reader.GetString(1);
+                            dr["fusable"] = reader.GetInt32(2);
                             dataSource.Rows.Add(dr);
                         }
 						
