@@ -114,16 +114,16 @@ namespace Heretic_Mansion
         {
             if (db.State.ToString() != "Open") { db.Open(); }
         
-            string FID = "";
+            string familyClause = "";
             using (SQLiteCommand cmd = new SQLiteCommand())
             {
                 // Example: familyID 5 gives "... WHERE fusable NOT IN (-2, -3) AND family =
                 // @family ORDER BY rank ASC" with @family bound to 5. With -1 the clause has no
                 // parameter, and the added @family value goes unused.
-                if (familyID != -1) { FID = "AND family = @family ORDER BY rank ASC"; }
-                else { FID = "ORDER BY name ASC"; }
+                if (familyID != -1) { familyClause = "AND family = @family ORDER BY rank ASC"; }
+                else { familyClause = "ORDER BY name ASC"; }
                 
-                cmd.CommandText = "SELECT ID, name, level, rank, family FROM demons WHERE fusable NOT IN (-2, -3) " + FID;
+                cmd.CommandText = "SELECT ID, name, level, rank, family FROM demons WHERE fusable NOT IN (-2, -3) " + familyClause;
                 cmd.Parameters.AddWithValue("@family", familyID);
                 cmd.Connection = db;
 
