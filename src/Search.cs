@@ -147,6 +147,18 @@ namespace Heretic_Mansion
 		}
 		
 		/// <summary>
+		/// Joins a category's query to the ones before it. INTERSECT is inserted only when an earlier
+		/// category already produced text and this one has a selection, so the categories combine as
+		/// a logical AND in the fixed order spells, repel, null, weak, resist, drain, and a ticked
+		/// list with nothing chosen adds no condition.
+		/// </summary>
+		protected string intersect(string output, string selection)
+		{
+			if (output.Length != 0 && selection.Length != 0) output += "INTERSECT\n";
+			return output + selection;
+		}
+		
+		/// <summary>
 		/// Triggered when spell check box is clicked.
 		/// </summary>
 		void SpellsCheckBoxCheckedChanged(object sender, EventArgs e)
@@ -201,7 +213,7 @@ namespace Heretic_Mansion
 		/// </summary>
 		void SearchBtnClick(object sender, EventArgs e)
 		{
-			string output = "", selection;
+			string output = "";
 			
 			// If spell selection
 			if (spellsCheckBox.Checked) {
@@ -210,41 +222,27 @@ namespace Heretic_Mansion
 			
 			// If repel selection
 			if (repelCheckBox.Checked) {
-				// INTERSECT is inserted only when an earlier category already produced text and this
-				// one has a selection, so the categories combine as a logical AND in the fixed order
-				// spells, repel, null, weak, resist, drain, and a ticked list with nothing chosen
-				// adds no condition.
-				selection = getDemonsWithSelectedAttributes(repelsList, "Repel");
-				if (output.Length != 0 && selection.Length != 0) output += "INTERSECT\n";
-				output += selection;
+				output = intersect(output, getDemonsWithSelectedAttributes(repelsList, "Repel"));
 			}
 			
 			// If null selection
 			if (nullCheckBox.Checked) {
-				selection = getDemonsWithSelectedAttributes(nullList, "Null");
-				if (output.Length != 0 && selection.Length != 0) output += "INTERSECT\n";
-				output += selection;
+				output = intersect(output, getDemonsWithSelectedAttributes(nullList, "Null"));
 			}
 			
 			// If weak selection
 			if (weakCheckBox.Checked) {
-				selection = getDemonsWithSelectedAttributes(weakList, "Weak");
-				if (output.Length != 0 && selection.Length != 0) output += "INTERSECT\n";
-				output += selection;
+				output = intersect(output, getDemonsWithSelectedAttributes(weakList, "Weak"));
 			}
 			
 			// If resist selection
 			if (resistCheckBox.Checked) {
-				selection = getDemonsWithSelectedAttributes(resistList, "Resist");
-				if (output.Length != 0 && selection.Length != 0) output += "INTERSECT\n";
-				output += selection;
+				output = intersect(output, getDemonsWithSelectedAttributes(resistList, "Resist"));
 			}
 			
 			// If drain selection
 			if (drainCheckBox.Checked) {
-				selection = getDemonsWithSelectedAttributes(drainList, "Drain");
-				if (output.Length != 0 && selection.Length != 0) output += "INTERSECT\n";
-				output += selection;
+				output = intersect(output, getDemonsWithSelectedAttributes(drainList, "Drain"));
 			}
 			
 			// Generate results
